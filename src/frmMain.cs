@@ -1,0 +1,90 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Sefer_Pro
+{
+    public partial class frmMain : Form
+    {
+        public frmMain()
+        {
+            InitializeComponent();
+        }
+
+        private void frmMain_Load(object sender, EventArgs e)
+        {
+            LoadSeferler();
+        }
+
+        /// <summary>
+        /// Reloading also resets the row colours, so a new colouring starts from clean rows.
+        /// </summary>
+        private void LoadSeferler()
+        {
+            dgSeferler.DataSource = new Sefer(chkSadeceAktif.Checked, chkSon100.Checked).GetSeferler();
+            new GridHelper(dgSeferler).FormatGrid();
+        }
+
+        private void Filtre_CheckedChanged(object sender, EventArgs e)
+        {
+            LoadSeferler();
+        }
+
+        private void dgSeferler_RowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)
+        {
+            GridHelper.FormatSeferRow(dgSeferler.Rows[e.RowIndex], rbRejim, rbBolge, rbAracTuru);
+        }
+
+        private void dgSeferler_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        {
+            ((Sefer)dgSeferler.Rows[e.RowIndex].DataBoundItem).Update();
+        }
+
+        private void tsbYeniSefer_Click(object sender, EventArgs e)
+        {
+            new Sefer().InsertFast();
+            LoadSeferler();
+        }
+
+        private void tsbMasraflar_Click(object sender, EventArgs e)
+        {
+            if (dgSeferler.CurrentRow?.DataBoundItem is Sefer sefer)
+            {
+                new frmMasraflar(sefer.ID.ToString()).ShowDialog();
+                LoadSeferler();
+            }
+        }
+
+        private void tsbRaporlar_Click(object sender, EventArgs e)
+        {
+            frmReport f = new frmReport();
+            f.MdiParent = MdiParent;
+            f.Show();
+        }
+
+        private void tsbExcel_Click(object sender, EventArgs e)
+        {
+            using (SaveFileDialog sfd = new SaveFileDialog { Filter = "Excel (*.xls)|*.xls", FileName = "Seferler.xls" })
+            {
+                if (sfd.ShowDialog() == DialogResult.OK)
+                    ExportToExcel(sfd.FileName);
+            }
+        }
+
+        /// <summary>
+        /// Writes the trips shown, one column for each Sefer property, dates as ISO text.
+        /// </summary>
+        internal void ExportToExcel(string fileName)
+        {
+            DataTable table = new DataTable();
+            var properties = typeof(Sefer).GetProperties();
+            foreach (var p in properties)
+                table.Columns.Add(p.Name);
+            foreach (Sefer sefer in (List<Sefer>)dgSeferler.DataSource)
+                table.Rows.Add(properties.Select(p => p.GetValue(sefer) is DateTime d ? d.ToString("s") : p.GetValue(sefer)).ToArray());
+            new ToExcelXLS().GenerateWorkSheetWith(table, fileName);
+        }
+    }
+}
