@@ -75,7 +75,7 @@ namespace Sefer_Pro
                 SetWidthAndTitle("Fatura2", "TEDARİKÇİ FATURA", 80);
                 SetWidthAndTitle("Ulke", "ÜLKE", 80);
                 SetWidthAndTitle("Sehir", "ŞEHİR", 80);
-                SetWidthAndTitle("YurtIci", "Yİ", 30);
+                SetWidthAndTitle("Yurtici", "Yİ", 30);
                 SetWidthAndTitle("Aktif", "AKT", 30);
                 SetWidthAndTitle("Gider", "GİDER-TL", 60, true);
                 SetWidthAndTitle("Kar", "KAR-TL", 60, true);

@@ -254,7 +254,7 @@ namespace Sefer_Pro
         {
             try
             {
-                var sql = GetFilteredSeferSQL("SeferDate >=@Date ORDER BY ID DESC");
+                var sql = GetFilteredSeferSQL("SeferTarihi >=@Date");
 
                 return Con.Query<Sefer>(sql, new { Owner = Program.User.Username, Date = date }).ToList();
             }

@@ -143,7 +143,7 @@ namespace Sefer_Pro
       try
       {
 
-        StreamWriter sw = new StreamWriter(fileName, true, Encoding.Unicode);
+        StreamWriter sw = new StreamWriter(fileName, false, Encoding.Unicode);
         sw.Write(ConvertHTMLToExcelXML(sBuilder.ToString()));
         sw.Close();
       }

@@ -104,7 +104,7 @@ namespace Sefer_Pro
             // chkSon100
             // 
             chkSon100.AutoSize = true;
-            chkSon100.Location = new System.Drawing.Point(110, 7);
+            chkSon100.Location = new System.Drawing.Point(120, 7);
             chkSon100.Name = "chkSon100";
             chkSon100.Text = "Son 100";
             chkSon100.CheckedChanged += new System.EventHandler(Filtre_CheckedChanged);
@@ -121,7 +121,7 @@ namespace Sefer_Pro
             // rbBolge
             // 
             rbBolge.AutoSize = true;
-            rbBolge.Location = new System.Drawing.Point(310, 7);
+            rbBolge.Location = new System.Drawing.Point(340, 7);
             rbBolge.Name = "rbBolge";
             rbBolge.Text = "Bölge";
             rbBolge.CheckedChanged += new System.EventHandler(Filtre_CheckedChanged);
@@ -129,7 +129,7 @@ namespace Sefer_Pro
             // rbAracTuru
             // 
             rbAracTuru.AutoSize = true;
-            rbAracTuru.Location = new System.Drawing.Point(390, 7);
+            rbAracTuru.Location = new System.Drawing.Point(450, 7);
             rbAracTuru.Name = "rbAracTuru";
             rbAracTuru.Text = "Araç Türü";
             rbAracTuru.CheckedChanged += new System.EventHandler(Filtre_CheckedChanged);

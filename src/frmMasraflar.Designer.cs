@@ -34,6 +34,7 @@ namespace Sefer_Pro
             // 
             // dgMasraflar
             // 
+            dgMasraflar.AllowUserToAddRows = false;
             dgMasraflar.AlternatingRowsDefaultCellStyle = new DataGridViewCellStyle { BackColor = System.Drawing.Color.WhiteSmoke };
             dgMasraflar.BackgroundColor = System.Drawing.Color.White;
             dgMasraflar.BorderStyle = BorderStyle.None;

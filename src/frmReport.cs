@@ -230,10 +230,10 @@ namespace Sefer_Pro
             // missing. Its "@sefer_rapor_body" marker receives all collected sections.
             string html_template = File.ReadAllText(Application.StartupPath + @"\rapor_sablon.txt");
 
-            // "hh" is the 12-hour clock, so morning and afternoon saves can share a name. A second
+            // "HH" is the 24-hour clock, so morning and afternoon saves get their own names. A second
             // save in the same minute replaces the earlier file.
             string csvPath = Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + 
-                @"\SeferRapor" + DateTime.Now.ToString("dd_MM_yyyy-hhmm") + ".html";
+                @"\SeferRapor" + DateTime.Now.ToString("dd_MM_yyyy-HHmm") + ".html";
 
             using (StreamWriter outputFile = new StreamWriter(csvPath))
             {
