@@ -47,6 +47,7 @@ namespace Sefer_Pro
         {
             System.Data.DataTable dt = GetMasrafTable();
             _dgMasraflar.DataSource = dt;
+            FormatGrid();
             CalculateGelirGiderTotal();
         }
 

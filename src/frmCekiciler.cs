@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace Sefer_Pro
@@ -17,7 +18,8 @@ namespace Sefer_Pro
 
         private void LoadCekiciler()
         {
-            dgCekiciler.DataSource = new Cekici().ReadAll();
+            // A BindingList, as Mono makes the columns of a plain List read-only.
+            dgCekiciler.DataSource = new BindingList<Cekici>(new Cekici().ReadAll());
         }
 
         private void dgCekiciler_CellEndEdit(object sender, DataGridViewCellEventArgs e)

@@ -38,6 +38,7 @@ namespace Sefer_Pro
             // 
             // dgSeferler
             // 
+            dgSeferler.AllowUserToAddRows = false;
             dgSeferler.BackgroundColor = System.Drawing.Color.White;
             dgSeferler.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             dgSeferler.Dock = DockStyle.Fill;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -19,11 +20,12 @@ namespace Sefer_Pro
         }
 
         /// <summary>
-        /// Reloading also resets the row colours, so a new colouring starts from clean rows.
+        /// A BindingList, as Mono makes the columns of a plain List read-only. Reloading also
+        /// resets the row colours, so a new colouring starts from clean rows.
         /// </summary>
         private void LoadSeferler()
         {
-            dgSeferler.DataSource = new Sefer(chkSadeceAktif.Checked, chkSon100.Checked).GetSeferler();
+            dgSeferler.DataSource = new BindingList<Sefer>(new Sefer(chkSadeceAktif.Checked, chkSon100.Checked).GetSeferler());
             new GridHelper(dgSeferler).FormatGrid();
         }
 
@@ -82,7 +84,7 @@ namespace Sefer_Pro
             var properties = typeof(Sefer).GetProperties();
             foreach (var p in properties)
                 table.Columns.Add(p.Name);
-            foreach (Sefer sefer in (List<Sefer>)dgSeferler.DataSource)
+            foreach (Sefer sefer in (IEnumerable<Sefer>)dgSeferler.DataSource)
                 table.Rows.Add(properties.Select(p => p.GetValue(sefer) is DateTime d ? d.ToString("s") : p.GetValue(sefer)).ToArray());
             new ToExcelXLS().GenerateWorkSheetWith(table, fileName);
         }

@@ -23,7 +23,6 @@ namespace Sefer_Pro
             // DataGridView ile lblTotal'ı gönderiyoruz
             g = new GridHelperMasraf(dgMasraflar, _seferID, lblTotal);
             g.LoadMasraflar();
-            g.FormatGrid();
         }
 
         private void dgMasraflar_CellEndEdit(object sender, DataGridViewCellEventArgs e)

@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.IO;
 using System.Windows.Forms;
 
@@ -18,7 +19,8 @@ namespace Sefer_Pro
 
         private void LoadSuruculer()
         {
-            dgSuruculer.DataSource = new Surucu().ReadAll();
+            // A BindingList, as Mono makes the columns of a plain List read-only.
+            dgSuruculer.DataSource = new BindingList<Surucu>(new Surucu().ReadAll());
         }
 
         private void dgSuruculer_CellEndEdit(object sender, DataGridViewCellEventArgs e)

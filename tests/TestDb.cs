@@ -46,13 +46,14 @@ namespace Sefer_Pro.Tests
         }
 
         /// <summary>
-        /// Ends an edit of the cell as the grid does when the user leaves it.
+        /// Types into the cell and leaves it, as a user edits it.
         /// </summary>
-        public static void EditCell(DataGridView grid, int row, string column, object value)
+        public static void EditCell(DataGridView grid, int row, string column, string text)
         {
-            grid.Rows[row].Cells[column].Value = value;
-            typeof(DataGridView).GetMethod("OnCellEndEdit", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns[column].Index, row) });
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            Xunit.Assert.True(grid.BeginEdit(true));
+            grid.EditingControl.Text = text;
+            grid.EndEdit();
         }
     }
 }

@@ -53,8 +53,7 @@ namespace Sefer_Pro.Tests
                 Assert.Equal(-2250, TestDb.Query<double>("SELECT Kar FROM SEFERLER WHERE ID=@id", new { id }));
                 Assert.Equal(3250, TestDb.Query<double>("SELECT Gider FROM SEFERLER WHERE ID=@id", new { id }));
 
-                grid.CurrentCell = grid.Rows[1].Cells["Miktar"];
-                TestDb.EditCell(grid, 1, "Miktar", 200.0);
+                TestDb.EditCell(grid, 1, "Miktar", "200");
                 Assert.Equal(6500, TestDb.Query<double>("SELECT MiktarTL FROM GELIR_GIDER WHERE Gelir=0"));
                 Assert.Equal(200, TestDb.Query<double>("SELECT Miktar FROM GELIR_GIDER WHERE Gelir=0"));
                 Assert.Equal("KAR: -5500.00", Field<ToolStripStatusLabel>(f, "lblTotal").Text);
