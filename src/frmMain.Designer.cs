@@ -139,7 +139,7 @@ namespace Sefer_Pro
             // 
             AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             AutoScaleMode = AutoScaleMode.Font;
-            ClientSize = new System.Drawing.Size(1100, 600);
+            ClientSize = new System.Drawing.Size(1100, 520);
             Controls.Add(dgSeferler);
             Controls.Add(panel1);
             Controls.Add(toolStrip1);

@@ -80,6 +80,7 @@ namespace Sefer_Pro
             this.dgReport.Location = new System.Drawing.Point(0, 0);
             this.dgReport.Name = "dgReport";
             this.dgReport.RowHeadersVisible = false;
+            this.dgReport.RowTemplate.Height = 30;
             this.dgReport.Size = new System.Drawing.Size(440, 592);
             this.dgReport.TabIndex = 1;
             // 

@@ -77,7 +77,7 @@ namespace Sefer_Pro
             panel2.Controls.Add(btnNotEkle);
             panel2.Dock = DockStyle.Right;
             panel2.Name = "panel2";
-            panel2.Size = new System.Drawing.Size(350, 570);
+            panel2.Size = new System.Drawing.Size(350, 490);
             // 
             // dgNotlar
             // 
@@ -108,7 +108,7 @@ namespace Sefer_Pro
             // 
             AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             AutoScaleMode = AutoScaleMode.Font;
-            ClientSize = new System.Drawing.Size(1000, 600);
+            ClientSize = new System.Drawing.Size(1000, 520);
             Controls.Add(dgSeferler);
             Controls.Add(panel2);
             Controls.Add(panel1);

@@ -86,7 +86,7 @@ namespace Sefer_Pro.Tests
                 string desktop = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
                 Directory.CreateDirectory(desktop);
                 string file = Path.Combine(desktop, "SeferRapor" + DateTime.Now.ToString("dd_MM_yyyy-HHmm") + ".html");
-                // Mono here cannot hand the saved file to the system's handler: Process.Start throws
+                // Mono 6.8 cannot hand the saved file to the system's handler: Process.Start throws
                 // Win32Exception once the file is written.
                 Exception open = Record.Exception(() => Field<ToolStripButton>(f, "tsbSaveReportToHTML").PerformClick());
                 Assert.True(open == null || open is System.ComponentModel.Win32Exception);
