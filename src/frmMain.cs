@@ -61,9 +61,7 @@ namespace Sefer_Pro
 
         private void tsbRaporlar_Click(object sender, EventArgs e)
         {
-            frmReport f = new frmReport();
-            f.MdiParent = MdiParent;
-            f.Show();
+            new frmReport().Show();
         }
 
         private void tsbExcel_Click(object sender, EventArgs e)

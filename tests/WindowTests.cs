@@ -59,6 +59,14 @@ namespace Sefer_Pro.Tests
                 Assert.Equal("KAR: -5500.00", Field<ToolStripStatusLabel>(f, "lblTotal").Text);
                 Assert.Equal(6500, TestDb.Query<double>("SELECT Gider FROM SEFERLER WHERE ID=@id", new { id }));
             }
+
+            // A trip with no lines keeps the profit it has.
+            int bos = NewTrip("admin", "2026-11-02");
+            TestDb.Exec("UPDATE SEFERLER SET Kar=500 WHERE ID=@bos", new { bos });
+            Assert.Equal(0, new GelirGider().GetKarBySeferID(bos.ToString()));
+            using (frmMasraflar f = new frmMasraflar(bos.ToString()))
+                f.Show();
+            Assert.Equal(500, TestDb.Query<double>("SELECT Kar FROM SEFERLER WHERE ID=@bos", new { bos }));
         }
 
         [Fact]
