@@ -5,10 +5,12 @@ namespace Sefer_Pro
 {
     /// <summary>
     /// Base of the data classes: Con is their SQLite connection, which each call closes when it
-    /// is done.
+    /// is done. It is made on first use, so rows that Dapper reads into these classes make none.
     /// </summary>
     public class Connection
     {
-        protected IDbConnection Con = new SQLiteConnection(Helper.GetConnectionString());
+        IDbConnection _con;
+
+        protected IDbConnection Con => _con ?? (_con = new SQLiteConnection(Helper.GetConnectionString()));
     }
 }

@@ -31,6 +31,9 @@ namespace Sefer_Pro
 
         private void Filtre_CheckedChanged(object sender, EventArgs e)
         {
+            // A radio button switch raises this for the one unchecked too; load once.
+            if (sender is RadioButton rb && !rb.Checked)
+                return;
             LoadSeferler();
         }
 
@@ -83,7 +86,7 @@ namespace Sefer_Pro
             foreach (var p in properties)
                 table.Columns.Add(p.Name);
             foreach (Sefer sefer in (IEnumerable<Sefer>)dgSeferler.DataSource)
-                table.Rows.Add(properties.Select(p => p.GetValue(sefer) is DateTime d ? d.ToString("s") : p.GetValue(sefer)).ToArray());
+                table.Rows.Add(properties.Select(p => p.GetValue(sefer)).Select(v => v is DateTime d ? d.ToString("s") : v).ToArray());
             new ToExcelXLS().GenerateWorkSheetWith(table, fileName);
         }
     }
