@@ -55,6 +55,8 @@ namespace Sefer_Pro
 
         private void tsbMasraflar_Click(object sender, EventArgs e)
         {
+            // An open trip cell is saved now, so the reload after the dialog keeps what Masraflar wrote.
+            dgSeferler.EndEdit();
             if (dgSeferler.CurrentRow?.DataBoundItem is Sefer sefer)
             {
                 new frmMasraflar(sefer.ID.ToString()).ShowDialog();

@@ -243,7 +243,10 @@ namespace Sefer_Pro
             }
 
             // The saved file is opened with the program associated with .html.
-            if (File.Exists(csvPath))
+            // Under Mono on Unix that is xdg-open, which takes the path with forward slashes.
+            if (File.Exists(csvPath) && Environment.OSVersion.Platform == PlatformID.Unix)
+                System.Diagnostics.Process.Start("xdg-open", "\"" + csvPath.Replace('\\', '/') + "\"");
+            else if (File.Exists(csvPath))
                 System.Diagnostics.Process.Start(csvPath);
         }
 

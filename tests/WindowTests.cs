@@ -60,6 +60,24 @@ namespace Sefer_Pro.Tests
                 Assert.Equal(6500, TestDb.Query<double>("SELECT Gider FROM SEFERLER WHERE ID=@id", new { id }));
             }
 
+            // A trip cell still open when Masraflar is clicked is saved, and so is the profit Masraflar computes.
+            AddLine(id, 0, "10", "TL", "");
+            using (frmMain m = new frmMain())
+            using (Timer kapat = new Timer { Interval = 100 })
+            {
+                m.Show();
+                DataGridView trips = Field<DataGridView>(m, "dgSeferler");
+                trips.CurrentCell = trips.Rows[0].Cells["Musteri"];
+                Assert.True(trips.BeginEdit(true));
+                trips.EditingControl.Text = "ACME";
+                kapat.Tick += (s, e) => Application.OpenForms.OfType<frmMasraflar>().FirstOrDefault()?.Close();
+                kapat.Start();
+                Field<ToolStripButton>(m, "tsbMasraflar").PerformClick();
+            }
+            Assert.Equal("ACME", TestDb.Query<string>("SELECT Musteri FROM SEFERLER WHERE ID=@id", new { id }));
+            Assert.Equal(6510, TestDb.Query<double>("SELECT Gider FROM SEFERLER WHERE ID=@id", new { id }));
+            Assert.Equal(-5510, TestDb.Query<double>("SELECT Kar FROM SEFERLER WHERE ID=@id", new { id }));
+
             // A trip with no lines keeps the profit it has.
             int bos = NewTrip("admin", "2026-11-02");
             TestDb.Exec("UPDATE SEFERLER SET Kar=500 WHERE ID=@bos", new { bos });
@@ -94,17 +112,24 @@ namespace Sefer_Pro.Tests
                 string desktop = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
                 Directory.CreateDirectory(desktop);
                 string file = Path.Combine(desktop, "SeferRapor" + DateTime.Now.ToString("dd_MM_yyyy-HHmm") + ".html");
-                // Mono 6.8 cannot hand the saved file to the system's handler: Process.Start throws
-                // Win32Exception once the file is written.
-                Exception open = Record.Exception(() => Field<ToolStripButton>(f, "tsbSaveReportToHTML").PerformClick());
-                Assert.True(open == null || open is System.ComponentModel.Win32Exception);
+                // An xdg-open of the test's own notes which file it is handed to open.
+                string bin = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "xdg_test")).FullName, path = Environment.GetEnvironmentVariable("PATH");
+                File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" > " + bin + "/opened\n");
+                System.Diagnostics.Process.Start("chmod", "+x " + bin + "/xdg-open").WaitForExit();
+                File.Delete(Path.Combine(bin, "opened"));
+                Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+                Field<ToolStripButton>(f, "tsbSaveReportToHTML").PerformClick();
+                for (int i = 0; i < 50 && !File.Exists(Path.Combine(bin, "opened")); i++)
+                    System.Threading.Thread.Sleep(100);
+                Assert.Equal(file, File.ReadAllText(Path.Combine(bin, "opened")).Trim());
                 string html = File.ReadAllText(file);
                 Assert.Contains("<h4>KİŞİ ADET</h4>", html);
                 Assert.Contains("<td>ayse</td><td>1</td><td>2026-11</td>", html);
                 Assert.DoesNotContain("@sefer_rapor_body", html);
 
                 Field<ToolStripButton>(f, "tsbClearHTML").PerformClick();
-                Record.Exception(() => Field<ToolStripButton>(f, "tsbSaveReportToHTML").PerformClick());
+                Field<ToolStripButton>(f, "tsbSaveReportToHTML").PerformClick();
+                Environment.SetEnvironmentVariable("PATH", path);
                 Assert.DoesNotContain("KİŞİ ADET", File.ReadAllText(file));
                 File.Delete(file);
                 File.Delete(Path.Combine(Application.StartupPath, "rapor_sablon.txt"));
