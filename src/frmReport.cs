@@ -244,10 +244,13 @@ namespace Sefer_Pro
 
             // The saved file is opened with the program associated with .html.
             // Under Mono on Unix that is xdg-open, which takes the path with forward slashes.
-            if (File.Exists(csvPath) && Environment.OSVersion.Platform == PlatformID.Unix)
-                System.Diagnostics.Process.Start("xdg-open", "\"" + csvPath.Replace('\\', '/') + "\"");
-            else if (File.Exists(csvPath))
-                System.Diagnostics.Process.Start(csvPath);
+            if (File.Exists(csvPath))
+            {
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                    System.Diagnostics.Process.Start("xdg-open", "\"" + csvPath.Replace('\\', '/') + "\"");
+                else
+                    System.Diagnostics.Process.Start(csvPath);
+            }
         }
 
         private void tsbClearHTML_Click(object sender, EventArgs e)

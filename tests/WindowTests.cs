@@ -114,14 +114,15 @@ namespace Sefer_Pro.Tests
                 string file = Path.Combine(desktop, "SeferRapor" + DateTime.Now.ToString("dd_MM_yyyy-HHmm") + ".html");
                 // An xdg-open of the test's own notes which file it is handed to open.
                 string bin = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "xdg_test")).FullName, path = Environment.GetEnvironmentVariable("PATH");
-                File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" > " + bin + "/opened\n");
+                string opened = Path.Combine(bin, "opened");
+                File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" > " + opened + "\n");
                 System.Diagnostics.Process.Start("chmod", "+x " + bin + "/xdg-open").WaitForExit();
-                File.Delete(Path.Combine(bin, "opened"));
+                File.Delete(opened);
                 Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
                 Field<ToolStripButton>(f, "tsbSaveReportToHTML").PerformClick();
-                for (int i = 0; i < 50 && !File.Exists(Path.Combine(bin, "opened")); i++)
+                for (int i = 0; i < 50 && !File.Exists(opened); i++)
                     System.Threading.Thread.Sleep(100);
-                Assert.Equal(file, File.ReadAllText(Path.Combine(bin, "opened")).Trim());
+                Assert.Equal(file, File.ReadAllText(opened).Trim());
                 string html = File.ReadAllText(file);
                 Assert.Contains("<h4>KİŞİ ADET</h4>", html);
                 Assert.Contains("<td>ayse</td><td>1</td><td>2026-11</td>", html);
