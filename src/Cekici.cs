@@ -31,8 +31,9 @@ namespace Sefer_Pro
             {
                 return Con.Insert(this);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                System.Windows.Forms.MessageBox.Show(ex.ToString());
                 return -1;
             }
             finally

@@ -63,12 +63,15 @@ namespace Sefer_Pro
                 dt = GetMasrafTable();
             }).ContinueWith(t =>
             {
-                // dt stays null when the query threw, so a failed load leaves the grid unchanged.
+                // dt stays null when the query threw: a failed load leaves the grid unchanged and
+                // shows the error.
                 if(dt!=null)
                 {
                     _dgMasraflar.DataSource = dt;
                     CalculateGelirGiderTotal();
                 }
+                else
+                    System.Windows.Forms.MessageBox.Show(t.Exception.InnerException.ToString());
             }, System.Threading.Tasks.TaskScheduler.FromCurrentSynchronizationContext());
         }
 
@@ -90,8 +93,9 @@ namespace Sefer_Pro
                 }
                 else
                 {
-                    // With a missing or unparsable rate the result stays 0, and 0 is written back
-                    // as the lira amount.
+                    // With a missing rate the result stays 0, and 0 is written back as the lira
+                    // amount; a rate that is not a number (an empty cell holds DBNull) is reported
+                    // and nothing is written.
                     if (_dgMasraflar.CurrentRow.Cells["DovizKuru"].Value != null)
                     {                        
                         try
@@ -101,6 +105,7 @@ namespace Sefer_Pro
                         }
                         catch (Exception)
                         {
+                            throw;
                         }
                     }
                 }

@@ -312,8 +312,9 @@ namespace Sefer_Pro
 
                 return Con.Execute(sql, param);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.ToString());
                 return -1;
             }
             finally
@@ -481,8 +482,9 @@ namespace Sefer_Pro
                 long lastID = Con.Insert(this);
                 return lastID;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.ToString());
                 return -1;
             }
             finally
@@ -545,8 +547,9 @@ namespace Sefer_Pro
                 long lastID = Con.Insert(this);
                 return lastID;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.ToString());
                 return -1;
             }
             finally

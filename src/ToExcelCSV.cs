@@ -26,9 +26,9 @@ namespace Sefer_Pro
                     if (!Convert.IsDBNull(dr[i]))
                     {
                         string value = dr[i].ToString();
-                        if (value.Contains(','))
+                        if (value.IndexOfAny(new[] { ',', '"', '\r', '\n' }) >= 0)
                         {
-                            value = String.Format("\"{0}\"", value);
+                            value = String.Format("\"{0}\"", value.Replace("\"", "\"\""));
                             sw.Write(value);
                         }
                         else

@@ -257,6 +257,7 @@ namespace Sefer_Pro
     private string CreateCell(string data, string cellType, string styleID)
     {
       string strxml = string.Empty;
+      data = System.Security.SecurityElement.Escape(data);
       if (styleID == null)
         strxml += "<Cell><Data ss:Type=\"" + cellType + "\">" + data + "</Data></Cell>";
       else

@@ -59,7 +59,8 @@ namespace Sefer_Pro
             dgSeferler.EndEdit();
             if (dgSeferler.CurrentRow?.DataBoundItem is Sefer sefer)
             {
-                new frmMasraflar(sefer.ID.ToString()).ShowDialog();
+                using (frmMasraflar f = new frmMasraflar(sefer.ID.ToString()))
+                    f.ShowDialog();
                 LoadSeferler();
             }
         }
@@ -79,7 +80,8 @@ namespace Sefer_Pro
         }
 
         /// <summary>
-        /// Writes the trips shown, one column for each Sefer property, dates as ISO text.
+        /// Writes the trips shown, one column for each Sefer property, dates as ISO text and numbers
+        /// with a decimal point, as the spreadsheet needs them.
         /// </summary>
         internal void ExportToExcel(string fileName)
         {
@@ -88,7 +90,7 @@ namespace Sefer_Pro
             foreach (var p in properties)
                 table.Columns.Add(p.Name);
             foreach (Sefer sefer in (IEnumerable<Sefer>)dgSeferler.DataSource)
-                table.Rows.Add(properties.Select(p => p.GetValue(sefer)).Select(v => v is DateTime d ? d.ToString("s") : v).ToArray());
+                table.Rows.Add(properties.Select(p => p.GetValue(sefer)).Select(v => v is DateTime d ? d.ToString("s") : Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture)).ToArray());
             new ToExcelXLS().GenerateWorkSheetWith(table, fileName);
         }
     }

@@ -29,9 +29,12 @@ namespace Sefer_Pro
                 MessageBox.Show("Miktar bir sayı olmalı.", Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            // As GridHelperMasraf.CalculateMiktarTL: a TL amount as it is, any other amount times
-            // the rate, which is 0 when it is missing or not a number.
-            double.TryParse(txtDovizKuru.Text, out double kur);
+            // A TL amount as it is, any other amount times the rate, which must then be a number.
+            if (!double.TryParse(txtDovizKuru.Text, out double kur) && cmbPB.Text != "TL")
+            {
+                MessageBox.Show("Döviz kuru bir sayı olmalı.", Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             GelirGider gg = new GelirGider
             {
                 SeferID = _seferID,

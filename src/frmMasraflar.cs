@@ -47,19 +47,23 @@ namespace Sefer_Pro
         {
             // Passes 1 for income, and the expense button passes 0. The grid reloads only when the
             // dialog returns OK.
-            frmMasrafEkle f = new frmMasrafEkle(Convert.ToInt32(_seferID), 1, string.Empty, string.Empty);
-            if (f.ShowDialog() == DialogResult.OK)
+            using (frmMasrafEkle f = new frmMasrafEkle(Convert.ToInt32(_seferID), 1, string.Empty, string.Empty))
             {
-                g.LoadMasraflar();
+                if (f.ShowDialog() == DialogResult.OK)
+                {
+                    g.LoadMasraflar();
+                }
             }
         }
 
         private void tsbMasrafEkle_Click(object sender, EventArgs e)
         {
-            frmMasrafEkle f = new frmMasrafEkle(Convert.ToInt32(_seferID), 0, string.Empty, string.Empty);
-            if (f.ShowDialog() == DialogResult.OK)
+            using (frmMasrafEkle f = new frmMasrafEkle(Convert.ToInt32(_seferID), 0, string.Empty, string.Empty))
             {
-                g.LoadMasraflar();
+                if (f.ShowDialog() == DialogResult.OK)
+                {
+                    g.LoadMasraflar();
+                }
             }
         }
     }

@@ -138,8 +138,9 @@ namespace Sefer_Pro.Tests
             Assert.Equal("[{\"A\":\"x, y\"}]", JSONHelper.Serialize(dt));
 
             string path = Path.GetTempFileName();
+            dt.Rows.Add("5\" boru", "iki\nsatır");
             dt.ToCSV(path);
-            Assert.Equal(new[] { "A,B", "\"x, y\"," }, File.ReadAllLines(path));
+            Assert.Equal("A,B" + Environment.NewLine + "\"x, y\"," + Environment.NewLine + "\"5\"\" boru\",\"iki\nsatır\"" + Environment.NewLine, File.ReadAllText(path));
 
             RandomDateTime r = new RandomDateTime();
             for (int i = 0; i < 1000; i++)

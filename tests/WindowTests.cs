@@ -175,17 +175,30 @@ namespace Sefer_Pro.Tests
         {
             NewTrip("admin", "2026-11-01");
             NewTrip("ayse", "2026-11-02");
+            TestDb.Exec("UPDATE SEFERLER SET Musteri='Ak & Oğlu <Ltd>', Navlun=1500.5 WHERE Owner='ayse'");
             string path = Path.Combine(Path.GetTempPath(), "seferler_test.xls");
             File.WriteAllText(path, "eski");
-            using (frmMain f = new frmMain())
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("tr-TR");
+            try
             {
-                f.Show();
-                f.ExportToExcel(path);
+                using (frmMain f = new frmMain())
+                {
+                    f.Show();
+                    f.ExportToExcel(path);
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
             }
             XNamespace ss = "urn:schemas-microsoft-com:office:spreadsheet";
             var rows = XDocument.Load(path).Descendants(ss + "Row").ToList();
             Assert.Equal(3, rows.Count);
-            Assert.Equal("2026-11-02T00:00:00", rows[1].Elements(ss + "Cell").ElementAt(2).Value);
+            var cells = rows[1].Elements(ss + "Cell").ToList();
+            Assert.Equal("2026-11-02T00:00:00", cells[2].Value);
+            Assert.Equal("Ak & Oğlu <Ltd>", cells[11].Value);
+            Assert.Equal("1500.5", cells[16].Value);
         }
 
         [Fact]
