@@ -91,11 +91,11 @@ namespace Sefer_Pro
                         if (!string.IsNullOrEmpty(result.Value))
                         {
                             List<GridColumn> columns = Newtonsoft.Json.JsonConvert.DeserializeObject<List<GridColumn>>(result.Value);
-                            foreach (var i in columns)
+                            foreach (var column in columns)
                             {
                                 // Every saved column name must still exist in the grid; an unknown
                                 // name throws and stops the remaining columns.
-                                _grid.Columns[i.ColumnName].Visible = i.Visible;
+                                _grid.Columns[column.ColumnName].Visible = column.Visible;
                             }
                         }
                         

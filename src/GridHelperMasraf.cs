@@ -113,9 +113,9 @@ namespace Sefer_Pro
                 _dgMasraflar.CurrentRow.Cells["MiktarTL"].Value = result.ToString("0.00");
                 UpdateMasrafTL(_dgMasraflar.CurrentRow.Cells["ID"].Value.ToString(), result);
             }
-            catch (Exception t)
+            catch (Exception ex)
             {
-                System.Windows.Forms.MessageBox.Show(t.ToString());
+                System.Windows.Forms.MessageBox.Show(ex.ToString());
             }
         }
 

@@ -23,8 +23,8 @@ namespace Sefer_Pro
         public void AddCodePoint()
         {
             StackTrace stackTrace = new StackTrace();
-            MethodBase ex = stackTrace.GetFrame(1).GetMethod();
-            string str = ex.ReflectedType.Name + ":" + ex.Name;
+            MethodBase method = stackTrace.GetFrame(1).GetMethod();
+            string str = method.ReflectedType.Name + ":" + method.Name;
             this.ErrorPoint = this.ErrorPoint + str + " ";
         }
 
@@ -36,8 +36,8 @@ namespace Sefer_Pro
         public RV()
         {
             StackTrace stackTrace = new StackTrace();
-            MethodBase ex = stackTrace.GetFrame(1).GetMethod();
-            string str = ex.ReflectedType.Name + ":" + ex.Name;
+            MethodBase method = stackTrace.GetFrame(1).GetMethod();
+            string str = method.ReflectedType.Name + ":" + method.Name;
             this.ErrorPoint = this.ErrorPoint + str + " ";
         }
 

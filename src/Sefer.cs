@@ -89,9 +89,9 @@ namespace Sefer_Pro
             {
                 return Con.Query<Sefer>("SELECT * FROM SEFERLER WHERE ID = @ID", new { ID = seferID }).SingleOrDefault();
             }
-            catch (Exception c)
+            catch (Exception ex)
             {
-                MessageBox.Show(c.ToString());
+                MessageBox.Show(ex.ToString());
                 return null;
             }
             finally
@@ -418,9 +418,9 @@ namespace Sefer_Pro
                 return Con.ExecuteScalar<int>("SELECT COUNT (ID) FROM SEFERLER");
 
             }
-            catch (Exception c)
+            catch (Exception ex)
             {
-                MessageBox.Show(c.ToString());
+                MessageBox.Show(ex.ToString());
                 return 0;
             }
             finally
@@ -443,11 +443,11 @@ namespace Sefer_Pro
 
         }        
 
-        internal List<SeferNotu> ReadBySeferID(int v)
+        internal List<SeferNotu> ReadBySeferID(int seferID)
         {
             try
             {
-                return Con.Query<SeferNotu>("SELECT ID,SeferID, (SeferNotTarihi || ' ' || Ekleyen) AS EKLEYEN, NotBilgisi FROM SEFER_NOTLARI WHERE SeferID=" + v.ToString()).ToList();
+                return Con.Query<SeferNotu>("SELECT ID,SeferID, (SeferNotTarihi || ' ' || Ekleyen) AS EKLEYEN, NotBilgisi FROM SEFER_NOTLARI WHERE SeferID=" + seferID.ToString()).ToList();
             }
             catch (Exception)
             {

@@ -6,7 +6,7 @@ namespace Sefer_Pro
     public partial class frmMasraflar : Form
     {
         string _seferID = string.Empty;
-        GridHelperMasraf g;
+        GridHelperMasraf _gridHelper;
 
         /// <summary>
         /// seferID must hold an integer string, because the add buttons convert it with
@@ -21,8 +21,8 @@ namespace Sefer_Pro
         private void frmMasraflar_Load(object sender, EventArgs e)
         {
             // DataGridView ile lblTotal'ı gönderiyoruz
-            g = new GridHelperMasraf(dgMasraflar, _seferID, lblTotal);
-            g.LoadMasraflar();
+            _gridHelper = new GridHelperMasraf(dgMasraflar, _seferID, lblTotal);
+            _gridHelper.LoadMasraflar();
         }
 
         private void dgMasraflar_CellEndEdit(object sender, DataGridViewCellEventArgs e)
@@ -32,10 +32,10 @@ namespace Sefer_Pro
 
             // Miktar (Ara Toplam) değişirse TL'yi hesapla
             if (e.ColumnIndex == 1)
-                g.CalculateMiktarTL();
+                _gridHelper.CalculateMiktarTL();
 
             // Runs after the TL recalculation so the total uses the updated value.
-            g.CalculateGelirGiderTotal(); // Dipnotu güncelle
+            _gridHelper.CalculateGelirGiderTotal(); // Dipnotu güncelle
         }
 
         private void dgMasraflar_RowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)
@@ -51,7 +51,7 @@ namespace Sefer_Pro
             {
                 if (f.ShowDialog() == DialogResult.OK)
                 {
-                    g.LoadMasraflar();
+                    _gridHelper.LoadMasraflar();
                 }
             }
         }
@@ -62,7 +62,7 @@ namespace Sefer_Pro
             {
                 if (f.ShowDialog() == DialogResult.OK)
                 {
-                    g.LoadMasraflar();
+                    _gridHelper.LoadMasraflar();
                 }
             }
         }

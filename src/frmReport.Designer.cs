@@ -37,7 +37,7 @@ namespace Sefer_Pro
             this.btnOwnerNavlun = new System.Windows.Forms.Button();
             this.btnCekiciReport = new System.Windows.Forms.Button();
             this.btnDorseReport = new System.Windows.Forms.Button();
-            this.bntSurucuReport = new System.Windows.Forms.Button();
+            this.btnSurucuReport = new System.Windows.Forms.Button();
             this.chkMonthlyBased = new System.Windows.Forms.CheckBox();
             this.btnMonthlyBasedSeferCount = new System.Windows.Forms.Button();
             this.label3 = new System.Windows.Forms.Label();
@@ -178,15 +178,15 @@ namespace Sefer_Pro
             this.btnDorseReport.UseVisualStyleBackColor = true;
             this.btnDorseReport.Click += new System.EventHandler(this.btnDorseSeferCount_Click);
             // 
-            // bntSurucuReport
+            // btnSurucuReport
             // 
-            this.bntSurucuReport.Location = new System.Drawing.Point(169, 118);
-            this.bntSurucuReport.Name = "bntSurucuReport";
-            this.bntSurucuReport.Size = new System.Drawing.Size(111, 23);
-            this.bntSurucuReport.TabIndex = 2;
-            this.bntSurucuReport.Text = "Sürücü";
-            this.bntSurucuReport.UseVisualStyleBackColor = true;
-            this.bntSurucuReport.Click += new System.EventHandler(this.bntSurucuSeferCount_Click);
+            this.btnSurucuReport.Location = new System.Drawing.Point(169, 118);
+            this.btnSurucuReport.Name = "btnSurucuReport";
+            this.btnSurucuReport.Size = new System.Drawing.Size(111, 23);
+            this.btnSurucuReport.TabIndex = 2;
+            this.btnSurucuReport.Text = "Sürücü";
+            this.btnSurucuReport.UseVisualStyleBackColor = true;
+            this.btnSurucuReport.Click += new System.EventHandler(this.btnSurucuSeferCount_Click);
             // 
             // chkMonthlyBased
             // 
@@ -228,7 +228,7 @@ namespace Sefer_Pro
             this.groupBox1.Controls.Add(this.btnDorseReport);
             this.groupBox1.Controls.Add(this.chkMonthlyBased);
             this.groupBox1.Controls.Add(this.btnMusteriReport);
-            this.groupBox1.Controls.Add(this.bntSurucuReport);
+            this.groupBox1.Controls.Add(this.btnSurucuReport);
             this.groupBox1.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(162)));
             this.groupBox1.Location = new System.Drawing.Point(447, 133);
             this.groupBox1.Name = "groupBox1";
@@ -436,7 +436,7 @@ namespace Sefer_Pro
         private System.Windows.Forms.Button btnOwnerNavlun;
         private System.Windows.Forms.Button btnCekiciReport;
         private System.Windows.Forms.Button btnDorseReport;
-        private System.Windows.Forms.Button bntSurucuReport;
+        private System.Windows.Forms.Button btnSurucuReport;
         private System.Windows.Forms.CheckBox chkMonthlyBased;
         private System.Windows.Forms.Button btnMonthlyBasedSeferCount;
         private System.Windows.Forms.Label label3;

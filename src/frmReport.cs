@@ -185,7 +185,7 @@ namespace Sefer_Pro
             if (rbTedarikciNavlun.Checked) FieldReportGroupByPB("DORSE T_NAVLUN", "Dorse", "DORSE", "TedarikciNavlun", "T_NAVLUN");
         }
 
-        private void bntSurucuSeferCount_Click(object sender, EventArgs e)
+        private void btnSurucuSeferCount_Click(object sender, EventArgs e)
         {
             if (rbFieldCount.Checked) FieldReport("SÜRÜCÜ ADET", "Surucu", "SURUCU", "ID", "ADET", "COUNT");
             if (rbFieldRevenue.Checked) FieldReport("SÜRÜCÜ KAR", "Surucu", "SURUCU", "Kar", "KAR_TL", "SUM");
@@ -199,11 +199,11 @@ namespace Sefer_Pro
         /// </summary>
         private void btnMonthlyBasedSeferCount_Click(object sender, EventArgs e)
         {
-            string yurticFilter = string.Empty;
-            if (rbYurtici.Checked) yurticFilter += "WHERE Yurtici=1";
-            if (rbYurtdisi.Checked) yurticFilter += "WHERE Yurtici=0";
+            string yurticiFilter = string.Empty;
+            if (rbYurtici.Checked) yurticiFilter += "WHERE Yurtici=1";
+            if (rbYurtdisi.Checked) yurticiFilter += "WHERE Yurtici=0";
 
-            string sql = "SELECT Count(ID) AS SEFER_ADET, strftime('%Y-%m',SeferTarihi) AS AY FROM SEFERLER " + yurticFilter + " GROUP BY AY";
+            string sql = "SELECT Count(ID) AS SEFER_ADET, strftime('%Y-%m',SeferTarihi) AS AY FROM SEFERLER " + yurticiFilter + " GROUP BY AY";
 
             txtConsole.Text = sql;
 
@@ -232,10 +232,10 @@ namespace Sefer_Pro
 
             // "HH" is the 24-hour clock, so morning and afternoon saves get their own names. A second
             // save in the same minute replaces the earlier file.
-            string csvPath = Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + 
+            string htmlPath = Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + 
                 @"\SeferRapor" + DateTime.Now.ToString("dd_MM_yyyy-HHmm") + ".html";
 
-            using (StreamWriter outputFile = new StreamWriter(csvPath))
+            using (StreamWriter outputFile = new StreamWriter(htmlPath))
             {
               
                 outputFile.WriteLine(html_template.Replace("@sefer_rapor_body", htmlReport.ToString()));
@@ -244,12 +244,12 @@ namespace Sefer_Pro
 
             // The saved file is opened with the program associated with .html.
             // Under Mono on Unix that is xdg-open, which takes the path with forward slashes.
-            if (File.Exists(csvPath))
+            if (File.Exists(htmlPath))
             {
                 if (Environment.OSVersion.Platform == PlatformID.Unix)
-                    System.Diagnostics.Process.Start("xdg-open", "\"" + csvPath.Replace('\\', '/') + "\"");
+                    System.Diagnostics.Process.Start("xdg-open", "\"" + htmlPath.Replace('\\', '/') + "\"");
                 else
-                    System.Diagnostics.Process.Start(csvPath);
+                    System.Diagnostics.Process.Start(htmlPath);
             }
         }
 
