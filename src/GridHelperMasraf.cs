@@ -45,8 +45,7 @@ namespace Sefer_Pro
 
         public void LoadMasraflar()
         {
-            System.Data.DataTable dt = GetMasrafTable();
-            _dgMasraflar.DataSource = dt;
+            _dgMasraflar.DataSource = GetMasrafTable();
             FormatGrid();
             CalculateGelirGiderTotal();
         }
@@ -165,7 +164,7 @@ namespace Sefer_Pro
                 Dapper.DynamicParameters p = new Dapper.DynamicParameters();
                 p.Add("@ID", ID);
                 p.Add("@MiktarTL", Math.Round(miktarTL, 2));
-                int result = cnn.Execute(sql, p);
+                cnn.Execute(sql, p);
             }
         }
 
@@ -180,7 +179,7 @@ namespace Sefer_Pro
                 // 1235.
                 p.Add("@Kar", Math.Round(kar));
                 p.Add("@Gider", Math.Round(gider));
-                int result = cnn.Execute(sql, p);
+                cnn.Execute(sql, p);
             }
         }
 

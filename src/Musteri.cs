@@ -87,8 +87,7 @@ namespace Sefer_Pro
         {
             try
             {
-                long result = Con.Insert(this);
-                return result;
+                return Con.Insert(this);
             }
             catch (Exception)
             {

@@ -83,7 +83,7 @@ namespace Sefer_Pro
         }
         public static Sefer GetSefer(string seferID)
         {
-            IDbConnection Con = new SQLiteConnection("Data Source=SeferData.db;Version=3;Legacy Format=True;");
+            IDbConnection Con = new SQLiteConnection(Helper.GetConnectionString());
 
             try
             {
@@ -354,8 +354,7 @@ namespace Sefer_Pro
                 param.Add("@Aktif", 1);
                 param.Add("@Inserter", Environment.MachineName);
                 param.Add("@InsertDate", DateTime.Now.ToString());
-                int result = Con.Execute(sql, param);
-                return result;
+                return Con.Execute(sql, param);
             }
             catch (Exception ex)
             {
@@ -378,8 +377,7 @@ namespace Sefer_Pro
                 param.Add("@ID", ID);
                 param.Add("@Musteri", musteri);                
 
-                int result = Con.Execute(sql, param);
-                return result;
+                return Con.Execute(sql, param);
             }
             catch (Exception ex)
             {
@@ -412,7 +410,7 @@ namespace Sefer_Pro
         }
         public static int GetSeferCount()
         {
-            IDbConnection Con = new SQLiteConnection("Data Source=SeferData.db;Version=3;Legacy Format=True;");
+            IDbConnection Con = new SQLiteConnection(Helper.GetConnectionString());
             try
             {
                 return Con.ExecuteScalar<int>("SELECT COUNT (ID) FROM SEFERLER");
@@ -479,8 +477,7 @@ namespace Sefer_Pro
         {
             try
             {
-                long lastID = Con.Insert(this);
-                return lastID;
+                return Con.Insert(this);
             }
             catch (Exception ex)
             {
@@ -544,8 +541,7 @@ namespace Sefer_Pro
         {
             try
             {
-                long lastID = Con.Insert(this);
-                return lastID;
+                return Con.Insert(this);
             }
             catch (Exception ex)
             {

@@ -11,25 +11,7 @@ namespace Sefer_Pro
   {
     public void GenerateWorkSheetWith(DataTable table, string fileName)
     {
-      int cellsCount = 1;
-      int rowsCount = 1;
-      int sheetsCount = 1;
       StringBuilder sBuilder = new StringBuilder();
-      try
-      {
-        sheetsCount = Convert.ToInt32(1);
-
-        cellsCount = table.Columns.Count;
-        rowsCount = table.Rows.Count;
-
-        cellsCount++;
-        rowsCount++;
-        sheetsCount++;
-      }
-      catch (Exception)
-      {
-
-      }
       sBuilder.Append(ExcelHeader());
       sBuilder.Append(ExcelStyles("styles.config"));
       sBuilder.Append(ExcelWorkSheetOptions());
@@ -187,8 +169,6 @@ namespace Sefer_Pro
     private string WriteFirstWorkSheet()
     {
       string strXml = string.Empty;
-
-      StringBuilder sBuilder = new StringBuilder();
 
 
       string lineFeed = "\n";

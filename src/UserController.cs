@@ -102,7 +102,7 @@ namespace Sefer_Pro
 
     public RV<int> Update(User u)
     {
-      return Exec("UPDATE Users SET NameSurname = @NameSurname, Username=@Username, EMail=@EMail, Roles=@Roles WHERE ID = @ID", (object)u);
+      return Exec("UPDATE Users SET NameSurname = @NameSurname, Username=@Username, EMail=@EMail, Roles=@Roles WHERE ID = @ID", u);
     }
 
     public RV<int> Insert()
@@ -113,8 +113,7 @@ namespace Sefer_Pro
       p.Add("@Username", "x");
       p.Add("@Password", "mEOmtjFtSPncBi7j9/IOsQ==");
       p.Add("@Active", true);
-      RV<int> retVal = Exec(sql, p);
-      return retVal;
+      return Exec(sql, p);
     }
     public RV<int> Insert(User u)
     {
@@ -123,8 +122,7 @@ namespace Sefer_Pro
       p.Add("@NameSurname", u.NameSurname);
       p.Add("@Username", u.Username);
       p.Add("@Active", u.Active);
-      RV<int> retVal = Exec(sql, p);
-      return retVal;
+      return Exec(sql, p);
     }
     public int DeleteUserById(string userID)
     {
@@ -133,8 +131,7 @@ namespace Sefer_Pro
         string sql = "DELETE FROM Users WHERE ID=@ID";
         var p = new Dapper.DynamicParameters();
         p.Add("@ID", userID);
-        int result = Con.Execute(sql, p);
-        return result;
+        return Con.Execute(sql, p);
       }
       catch (Exception ex)
       {
@@ -152,9 +149,8 @@ namespace Sefer_Pro
       try
       {
 
-        int w = Con.Execute(sql, p);
         retVal.Error = false;
-        retVal.Value = w;
+        retVal.Value = Con.Execute(sql, p);
         return retVal;
       }
       catch (Exception ex)
@@ -175,9 +171,8 @@ namespace Sefer_Pro
       try
       {
 
-        int w = Con.Execute(sql, o);
         retVal.Error = false;
-        retVal.Value = w;
+        retVal.Value = Con.Execute(sql, o);
         return retVal;
       }
       catch (Exception ex)
