@@ -97,15 +97,8 @@ namespace Sefer_Pro
                     // and nothing is written.
                     if (_dgMasraflar.CurrentRow.Cells["DovizKuru"].Value != null)
                     {                        
-                        try
-                        {
-                            double kur = Convert.ToDouble(_dgMasraflar.CurrentRow.Cells["DovizKuru"].Value);
-                            result = miktar * kur;
-                        }
-                        catch (Exception)
-                        {
-                            throw;
-                        }
+                        double kur = Convert.ToDouble(_dgMasraflar.CurrentRow.Cells["DovizKuru"].Value);
+                        result = miktar * kur;
                     }
                 }
 
